@@ -114,7 +114,7 @@ namespace UnityEngine
 
     /// <summary>
     /// Position and rotation of a GameObject. There is no hierarchy maths: the position is the
-    /// world position, and rotation and localRotation are the same value.
+    /// world position, and the rotation is the local one.
     /// </summary>
     public class Transform : Component
     {
@@ -122,11 +122,7 @@ namespace UnityEngine
         public Quaternion localRotation;
         public Transform parent;
 
-        public Quaternion rotation
-        {
-            get => localRotation;
-            set => localRotation = value;
-        }
+        public Quaternion rotation => localRotation;
     }
 
     /// <summary>
