@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 /// <summary>
-/// On Escape, any scene but 0 and 3 goes to 3. Scene 3 goes back to the saved NumberGame, or to 0
+/// On Escape, any scene but 0, 1 and 3 goes to 3. Scene 3 goes back to the saved NumberGame, or to 0
 /// if it was never set. Scenes 0 and 1 swap with each other.
 /// </summary>
 public class GoMenuInEscape : MonoBehaviour
@@ -18,7 +18,7 @@ public class GoMenuInEscape : MonoBehaviour
     {
         // Если игра началась переходит в меню
         if ( Input.GetKeyDown(KeyCode.Escape) )
-            if ( SceneManager.GetActiveScene().buildIndex != 0 ) // мы не в глав меню
+            if ( SceneManager.GetActiveScene().buildIndex > 1 ) // мы не в глав меню и не в первом меню
                 if ( SceneManager.GetActiveScene().buildIndex != 3 ) // мы не в меню мод
                     SceneManager.LoadScene(3);
                 else

@@ -227,10 +227,11 @@ public class MenuTests
         for (int i = 0; i < routes.GetLength(0); i++)
         {
             Load(routes[i, 0]);
+            int before = Host.LoadedScenes.Count;
             Host.HoldKey(KeyCode.Escape, true);
             Host.Frame();
             Host.HoldKey(KeyCode.Escape, false);
-            Assert.Equal(routes[i, 1], Scene());
+            Assert.Equal(new[] { routes[i, 1] }, Host.LoadedScenes.Skip(before));
         }
 
         PlayerPrefs.SetInt("NumberGame", 2);

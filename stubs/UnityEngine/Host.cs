@@ -36,6 +36,11 @@ namespace UnityEngine
         public static IReadOnlyList<string> OpenedUrls => Application.openedUrls;
 
         /// <summary>
+        /// The build index of each scene loaded, in order.
+        /// </summary>
+        public static IReadOnlyList<int> LoadedScenes => SceneManager.loaded;
+
+        /// <summary>
         /// Sets a serialized field, private ones too, as Unity does when it loads a scene.
         /// </summary>
         public static void SetField(Component component, string field, object value)
@@ -148,7 +153,8 @@ namespace UnityEngine
             Application.openedUrls.Clear();
             AudioListener.volume = 1f;
             SceneManager.active = 0;
-            SceneManager.pending = null;
+            SceneManager.pending.Clear();
+            SceneManager.loaded.Clear();
             Array.Clear(LayerMask.names);
             Physics2D.Reset();
         }

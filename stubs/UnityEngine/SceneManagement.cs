@@ -1,5 +1,7 @@
 // Stand-in for the Unity engine, written from the callers in src/; not Unity's code.
 // Scenes by build index. The stand-in has no scene files: a load changes the active index only.
+using System.Collections.Generic;
+
 namespace UnityEngine.SceneManagement
 {
     public struct Scene
@@ -10,15 +12,16 @@ namespace UnityEngine.SceneManagement
     public static class SceneManager
     {
         internal static int active;
-        internal static int? pending;
+        internal static readonly List<int> pending = new List<int>();
+        internal static readonly List<int> loaded = new List<int>();
 
         /// <summary>
-        /// Asks for a scene; the load takes effect at the end of the frame, and of two loads in
-        /// one frame the later wins.
+        /// Asks for a scene; the load takes effect at the end of the frame, and loads asked for in
+        /// one frame are made one after another, so the last stays active.
         /// </summary>
         public static void LoadScene(int sceneBuildIndex)
         {
-            pending = sceneBuildIndex;
+            pending.Add(sceneBuildIndex);
         }
 
         public static Scene GetActiveScene()
@@ -27,12 +30,16 @@ namespace UnityEngine.SceneManagement
         }
 
         /// <summary>
-        /// Makes the scene asked for in this frame the active one.
+        /// Loads the scenes asked for in this frame, in order.
         /// </summary>
         internal static void ApplyPending()
         {
-            active = pending ?? active;
-            pending = null;
+            foreach (int scene in pending)
+            {
+                loaded.Add(scene);
+                active = scene;
+            }
+            pending.Clear();
         }
     }
 }
