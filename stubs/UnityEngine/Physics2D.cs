@@ -12,7 +12,6 @@ namespace UnityEngine
     public class Rigidbody2D : Component
     {
         public Vector2 velocity;
-        public float mass = 1f;
         public float drag;
         private Vector2 force;
 
@@ -31,11 +30,12 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Force over mass changes the velocity, the linear drag slows it, and the body moves.
+        /// The force changes the velocity (every body has mass 1), the linear drag slows it, and
+        /// the body moves.
         /// </summary>
         internal void Step(float dt)
         {
-            velocity = (velocity + force * (dt / mass)) * (1f / (1f + drag * dt));
+            velocity = (velocity + force * dt) * (1f / (1f + drag * dt));
             force = Vector2.zero;
             position = position + velocity * dt;
         }
