@@ -145,16 +145,16 @@ public class ColorTablo : MonoBehaviour
     {
         // GetInt returns 0 when the key has never been saved. Zero then falls to the default case,
         // and the panel keeps whatever sprite it already had.
-        int _myType = PlayerPrefs.GetInt("NumberColor");
+        int myColorNumber = PlayerPrefs.GetInt("NumberColor");
         // Choice 18 selects the white panel, so only that choice gets dark text, to keep the score
         // readable. Every other number, including unmatched ones, gets light text.
-        if (_myType == 18)
+        if (myColorNumber == 18)
             MyText.color = new Color(0, 0, 0);
         else
             MyText.color = new Color(255, 255, 255);
         // Each case from 1 to 24 picks exactly one sprite. Adding a colour needs a new field, a
         // new case and the same number in ColorWalls.
-        switch (_myType)
+        switch (myColorNumber)
         {
             case 1:
                 MyTablo.GetComponent<Image>().sprite = MyDarkGreenTablo;
@@ -241,14 +241,14 @@ public class ColorTablo : MonoBehaviour
     /// </summary>
     public void SetEnemyColorTablo()
     {
-        int _enemyType = PlayerPrefs.GetInt("EnemyNumberColor");
+        int enemyColorNumber = PlayerPrefs.GetInt("EnemyNumberColor");
         // The same rule as the local side applies here: only the white choice, 18, turns the
         // opponent's text dark.
-        if (_enemyType == 18)
+        if (enemyColorNumber == 18)
             EnemyText.color = new Color(0, 0, 0);
         else
             EnemyText.color = new Color(255, 255, 255);
-        switch (_enemyType)
+        switch (enemyColorNumber)
         {
             case 1:
                 EnemyTablo.GetComponent<Image>().sprite = EnemyDarkGreenTablo;

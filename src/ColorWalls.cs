@@ -135,10 +135,10 @@ public class ColorWalls : MonoBehaviour
     {
         // A missing key yields 0, which matches no case, so the wall sprite is left as it was set
         // in the scene.
-        int _myType = PlayerPrefs.GetInt("NumberColor");
-        if (_myType == 1)
+        int myColorNumber = PlayerPrefs.GetInt("NumberColor");
+        if (myColorNumber == 1)
             MyWall.GetComponent<Image>().sprite = MyDarkGreenWall;
-        switch (_myType)
+        switch (myColorNumber)
         {
             case 1:
                 MyWall.GetComponent<Image>().sprite = MyDarkGreenWall;
@@ -226,8 +226,8 @@ public class ColorWalls : MonoBehaviour
     {
         // As on the local side, an absent key reads as 0 and falls through to default without any
         // change.
-        int _enemyType = PlayerPrefs.GetInt("EnemyNumberColor");
-        switch (_enemyType)
+        int enemyColorNumber = PlayerPrefs.GetInt("EnemyNumberColor");
+        switch (enemyColorNumber)
         {
             case 1:
                 EnemyWall.GetComponent<Image>().sprite = EnemyDarkGreenWall;
