@@ -6,12 +6,12 @@ using UnityEngine;
 public class TrackMouse : MonoBehaviour
 {
     public GameObject bulletHole;
-    private int hitLayeMask;
+    private int hitLayerMask;
     // Start is called before the first frame update
     void Start()
     {
         Cursor.visible = false;
-        hitLayeMask = LayerMask.GetMask("Target", "Decoy", "Background");
+        hitLayerMask = LayerMask.GetMask("Target", "Decoy", "Background");
     }
 
     // Update is called once per frame
@@ -26,7 +26,7 @@ public class TrackMouse : MonoBehaviour
         transform.position = mousePos;
         if ( Input.GetButtonDown("Fire1") ) {
             // Only colliders on the Target, Decoy and Background layers can be hit.
-            Collider2D hit = Physics2D.OverlapPoint(mousePos, hitLayeMask);
+            Collider2D hit = Physics2D.OverlapPoint(mousePos, hitLayerMask);
             if ( hit != null ) {
                 GameObject bh = Instantiate(bulletHole, transform.position, transform.rotation);
                 // The hole is parented to the hit object, so it moves with it and goes away with
