@@ -136,8 +136,6 @@ public class ColorWalls : MonoBehaviour
         // A missing key yields 0, which matches no case, so the wall sprite is left as it was set
         // in the scene.
         int myColorNumber = PlayerPrefs.GetInt("NumberColor");
-        if (myColorNumber == 1)
-            MyWall.GetComponent<Image>().sprite = MyDarkGreenWall;
         switch (myColorNumber)
         {
             case 1:
