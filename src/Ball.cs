@@ -77,7 +77,7 @@ public class Ball : MonoBehaviour
          // Zeroing velocity lasts only until the next Update, which sets velocity from the
          // direction and speed again.
          rb.velocity = Vector2.zero;
-         rb.position = new Vector2(0f, 0f);
+         rb.position = Vector2.zero;
          speed = 6f;
         
     }
