@@ -68,7 +68,7 @@ public class EnemyColors : MonoBehaviour
     /// Outline shown on the selected swatch. Each sprite pairs with the button of the same colour
     /// name, and an unassigned one leaves that swatch's Image with no sprite while it is selected.
     /// </summary>
-    [Header("WhileSprite")]
+    [Header("WhiteSprite")]
     [SerializeField]
     private Sprite WhiteOutlineDarkGreenButton;
     [SerializeField]

@@ -47,7 +47,7 @@ public class MyColors : MonoBehaviour
     /// One highlighted sprite per button, in the same order as the buttons; each button must have
     /// both this sprite and its dark counterpart assigned, or its Image gets no sprite.
     /// </summary>
-    [Header("WhileSprite")]
+    [Header("WhiteSprite")]
     [SerializeField] private Sprite WhiteOutlineDarkGreenButton;
     [SerializeField] private Sprite WhiteOutlineGreenButton;
     [SerializeField] private Sprite WhiteOutlineLightGreenButton;
