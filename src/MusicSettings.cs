@@ -30,8 +30,8 @@ public class MusicSettings : MonoBehaviour
          slider.value = PlayerPrefs.GetFloat("MusicSlider");
       }
 
-      // A missing key reads as 0, so a first run shows the mute sprite even though
-      // SettingsInSlider leaves the listener at 0 in that case as well.
+      // A missing key reads as 0, so a first run shows the mute sprite, matching SettingsInSlider,
+      // which leaves the listener at 0 in that case as well.
       if (PlayerPrefs.GetInt("buttonMusicStatus") == 1)
       {
          buttonAudio.GetComponent<Image>().sprite = dontMute;
